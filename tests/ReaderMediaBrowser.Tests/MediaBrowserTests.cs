@@ -166,12 +166,37 @@ namespace ReaderMediaBrowser.Tests
         }
 
         [Fact]
+        public void ReadEpisode()
+        {
+            string video = Write("Season 1/ep1.avi");
+            Write("Season 1/metadata/ep1.xml",
+                "<Item><EpisodeName>Pilot</EpisodeName><Overview>It starts.</Overview><Rating>9</Rating>"
+                + "<SeasonNumber>1</SeasonNumber><Directors>|J. J.|</Directors><GuestStars>|Ann Lee|Bob Ray|</GuestStars>"
+                + "<Writer>|Cy Moe|Di Roe|</Writer></Item>");
+            string image = Write("Season 1/metadata/ep1.jpg");
+            ReaderView reader = Configure(string.Empty, "Error");
+
+            Episode result = reader.ReadEpisode(video);
+
+            Assert.Equal("Pilot", result.Name);
+            Assert.Equal("It starts.", result.Overview);
+            Assert.Equal(9f, result.Rating);
+            Assert.Equal(1, result.SeasonNumber);
+            Assert.Equal(new[] { "J. J." }, result.Directors);
+            Assert.Equal(new[] { "Ann Lee", "Bob Ray" }, result.GuestStars);
+            Assert.Equal(new[] { "Cy Moe", "Di Roe" }, result.Writers);
+            Assert.Equal(new[] { image }, result.Images.Select(u => u.LocalPath));
+        }
+
+        [Fact]
         public void FolderWithoutMetadataGivesNothing()
         {
+            string video = Write("ep2.avi");
             ReaderView reader = Configure(string.Empty, "Error");
 
             Assert.Null(reader.ReadMovie(root));
             Assert.Null(reader.ReadSerie(root));
+            Assert.Null(reader.ReadEpisode(video));
             Assert.Empty(reader.ReadSeason(root).Images);
         }
 

@@ -153,7 +153,7 @@ namespace ReaderMediaBrowser
             {
                 XmlSerializer sr = new XmlSerializer(typeof (Item));
                 FileInfo info = new FileInfo(mediaLocation);
-                var path = Path.Combine(info.Directory.FullName, "metadata\\" + info.Name.Replace(info.Extension, ".xml"));
+                var path = Path.Combine(info.Directory.FullName, "metadata", info.Name.Replace(info.Extension, ".xml"));
                 if (File.Exists(path))
                 {
                     using (StreamReader reader = new StreamReader(path))
@@ -166,12 +166,12 @@ namespace ReaderMediaBrowser
                     episode = new Episode
                                   {
                                       Images = File.Exists(
-                                          Path.Combine(info.Directory.FullName, "metadata\\" + info.Name.Replace(info.Extension, ".jpg")))
+                                          Path.Combine(info.Directory.FullName, "metadata", info.Name.Replace(info.Extension, ".jpg")))
                                                    ? new List<Uri>
                                                          {
                                                              new Uri(
                                                              Path.Combine(info.Directory.FullName,
-                                                                          "metadata\\" +
+                                                                          "metadata",
                                                                           info.Name.Replace(info.Extension, ".jpg")))
                                                          }
                                                    : new List<Uri>(),
