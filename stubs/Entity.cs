@@ -1,9 +1,9 @@
 // Stand-in for the MetaVideoEditorEvolved host: the entities that a reader add-in hands to the host.
+using System;
+using System.Collections.Generic;
+
 namespace MetaVideoEditorEvolved.AddIn.Entity
 {
-    using System;
-    using System.Collections.Generic;
-
     public class Movie
     {
         public string Title { get; set; }

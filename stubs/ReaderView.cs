@@ -1,8 +1,8 @@
 // Stand-in for the MetaVideoEditorEvolved host: the add-in view that the host creates a reader add-in as.
+using MetaVideoEditorEvolved.AddIn.Entity;
+
 namespace MetaVideoEditorEvolved.AddIn.AddInViews
 {
-    using MetaVideoEditorEvolved.AddIn.Entity;
-
     public abstract class ReaderView
     {
         public abstract bool HasOption();

@@ -1,10 +1,10 @@
 // Stand-in for the MetaVideoEditorEvolved host: its tracer, which appends each message that its level
 // lets through to a log file named after FileName in the temp folder.
+using System;
+using System.IO;
+
 namespace MetaVideoEditorEvolved.Helper
 {
-    using System;
-    using System.IO;
-
     public enum TracerLevel
     {
         Error,
