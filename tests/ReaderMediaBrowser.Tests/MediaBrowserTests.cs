@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using MetaVideoEditorEvolved.AddIn.AddInViews;
@@ -21,6 +22,8 @@ namespace ReaderMediaBrowser.Tests
 
         private readonly string savedConfiguration;
 
+        private readonly CultureInfo savedCulture = CultureInfo.CurrentCulture;
+
         public MediaBrowserTests()
         {
             Directory.CreateDirectory(root);
@@ -30,6 +33,7 @@ namespace ReaderMediaBrowser.Tests
 
         public void Dispose()
         {
+            CultureInfo.CurrentCulture = savedCulture;
             Directory.Delete(root, true);
             if (savedConfiguration == null)
             {
@@ -102,6 +106,7 @@ namespace ReaderMediaBrowser.Tests
             string picture = Write("IBN/People/Ann Lee/folder.jpg");
             ReaderView reader = Configure(Path.Combine(root, "IBN"), "Error");
 
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR"); // a comma decimal separator; the file keeps its dot
             Movie result = reader.ReadMovie(movie);
 
             Assert.Equal("Le Film", result.Title);
@@ -170,17 +175,18 @@ namespace ReaderMediaBrowser.Tests
         {
             string video = Write("Season 1/ep1.avi");
             Write("Season 1/metadata/ep1.xml",
-                "<Item><EpisodeName>Pilot</EpisodeName><Overview>It starts.</Overview><Rating>9</Rating>"
+                "<Item><EpisodeName>Pilot</EpisodeName><Overview>It starts.</Overview><Rating>8.5</Rating>"
                 + "<SeasonNumber>1</SeasonNumber><Directors>|J. J.|</Directors><GuestStars>|Ann Lee|Bob Ray|</GuestStars>"
                 + "<Writer>|Cy Moe|Di Roe|</Writer></Item>");
             string image = Write("Season 1/metadata/ep1.jpg");
             ReaderView reader = Configure(string.Empty, "Error");
 
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
             Episode result = reader.ReadEpisode(video);
 
             Assert.Equal("Pilot", result.Name);
             Assert.Equal("It starts.", result.Overview);
-            Assert.Equal(9f, result.Rating);
+            Assert.Equal(8.5f, result.Rating);
             Assert.Equal(1, result.SeasonNumber);
             Assert.Equal(new[] { "J. J." }, result.Directors);
             Assert.Equal(new[] { "Ann Lee", "Bob Ray" }, result.GuestStars);

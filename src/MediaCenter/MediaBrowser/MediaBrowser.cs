@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.AddIn;
 using System.IO;
 using System.Xml.Serialization;
@@ -74,7 +75,7 @@ namespace ReaderMediaBrowser
                     movie.Genres = title.Genres == null ? new List<string>() : new List<string>(title.Genres);
                     movie.OriginalTitle = title.OriginalTitle;
                     movie.Overview = title.Description;
-                    movie.Rating = string.IsNullOrEmpty(title.IMDBrating) ? 0 : float.Parse(title.IMDBrating);
+                    movie.Rating = string.IsNullOrEmpty(title.IMDBrating) ? 0 : float.Parse(title.IMDBrating, CultureInfo.InvariantCulture);
                     movie.Studios = title.Studios == null ? new List<string>() : new List<string>(title.Studios);
                     movie.Title = title.LocalTitle;
                     movie.Year = string.IsNullOrEmpty(title.ProductionYear) ? 0:  int.Parse(title.ProductionYear);
@@ -179,7 +180,7 @@ namespace ReaderMediaBrowser
                                       Overview = item.Overview,
                                       Rating = string.IsNullOrEmpty(item.Rating)
                                                    ? 0
-                                                   : float.Parse(item.Rating.ToString()),
+                                                   : float.Parse(item.Rating.ToString(), CultureInfo.InvariantCulture),
                                       Directors = !string.IsNullOrEmpty(item.Directors)
                                                       ? item.Directors.Trim('|').Split('|').ToList()
                                                       : new List<string>(),
