@@ -180,7 +180,7 @@ namespace ReaderMediaBrowser
                                       Overview = item.Overview,
                                       Rating = string.IsNullOrEmpty(item.Rating)
                                                    ? 0
-                                                   : float.Parse(item.Rating.ToString(), CultureInfo.InvariantCulture),
+                                                   : float.Parse(item.Rating, CultureInfo.InvariantCulture),
                                       Directors = !string.IsNullOrEmpty(item.Directors)
                                                       ? item.Directors.Trim('|').Split('|').ToList()
                                                       : new List<string>(),
