@@ -16,7 +16,7 @@ namespace ReaderMediaBrowser
         private static string configurationPath;
         static ConfigurationManager()
         {
-            configurationPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
+            configurationPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
             configurationPath = Path.Combine(configurationPath ,
                     @"MetaVideoEditorEvolved\AddIn\ReaderMediaBrowser.config");
         }
